@@ -442,10 +442,11 @@ namespace SINHALA_NOTE_PAD
 
         private void උදවToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            // The main window is hidden first, and ShowDialog then blocks here until the help
-            // window closes.
+            // The main window is hidden first, ShowDialog then blocks here until the help
+            // window closes, and the main window is shown again.
             this.Hide();
             (new Form2()).ShowDialog();
+            this.Show();
         }
     }
 }
