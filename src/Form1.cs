@@ -319,13 +319,13 @@ namespace SINHALA_NOTE_PAD
                 if (f.ShowDialog() == DialogResult.OK)
                 {
                     // LoadFile with only a path expects RTF content; any failure here lands in the
-                    // catch below and leaves the editor unchanged.
+                    // catch below, which reports it and leaves the editor unchanged.
                     RichTextBox1.LoadFile(f.FileName);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // ignore
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -343,9 +343,9 @@ namespace SINHALA_NOTE_PAD
                     RichTextBox1.SaveFile(f.FileName, RichTextBoxStreamType.RichText);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // ignore
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -445,7 +445,10 @@ namespace SINHALA_NOTE_PAD
             // The main window is hidden first, ShowDialog then blocks here until the help
             // window closes, and the main window is shown again.
             this.Hide();
-            (new Form2()).ShowDialog();
+            using (Form2 help = new Form2())
+            {
+                help.ShowDialog();
+            }
             this.Show();
         }
     }

@@ -21,7 +21,7 @@ static class Ui
     }
 
     // Under Mono each modal dialog is the last open form: answer it once it is up.
-    public static void Answer(Action<Form> answer)
+    public static Timer Answer(Action<Form> answer)
     {
         var timer = new Timer { Interval = 200 };
         timer.Tick += (s, e) =>
@@ -30,6 +30,7 @@ static class Ui
             answer(Application.OpenForms[Application.OpenForms.Count - 1]);
         };
         timer.Start();
+        return timer;
     }
 
     public static T Find<T>(Control parent, Func<T, bool> match) where T : Control
@@ -47,6 +48,11 @@ static class Ui
     {
         Find<ComboBox>(dialog, c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = path;
         Press(dialog, button);
+    }
+
+    public static string MessageText(Form box)
+    {
+        return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
     }
 
     public static string TempRtf()
@@ -150,6 +156,27 @@ public class FileMenuTests
             reopened.Select(0, 1);
             Assert.Equal(FontFamily.GenericSerif.Name, reopened.SelectionFont.Name);
             Assert.Equal(16F, reopened.SelectionFont.Size);
+        }
+    }
+
+    [Fact]
+    public void SaveThatFailsIsReported()
+    {
+        // /proc takes no new files, so the save fails and the text is not on disk.
+        using (var form = Ui.Start())
+        {
+            form.RichTextBox1.Text = "unsaved";
+            string message = null;
+            Timer box = null;
+            Ui.Answer(dialog =>
+            {
+                box = Ui.Answer(b => { message = Ui.MessageText(b); Ui.Press(b, "OK"); });
+                Ui.ChooseFile(dialog, "/proc/note.rtf", "Save");
+            });
+            form.SaveToolStripMenuItem.PerformClick();
+            box.Dispose();
+            Assert.False(File.Exists("/proc/note.rtf"));
+            Assert.False(string.IsNullOrEmpty(message));
         }
     }
 }
@@ -292,7 +319,7 @@ public class FormatMenuTests
             string message = null;
             Ui.Answer(box =>
             {
-                message = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                message = Ui.MessageText(box);
                 Ui.Press(box, "OK");
             });
             form.ABOUTToolStripMenuItem.PerformClick();
