@@ -25,12 +25,12 @@ namespace SINHALA_NOTE_PAD
         internal ToolStripMenuItem PasteToolStripMenuItem;
         internal ToolStripSeparator ToolStripSeparator2;
         internal ToolStripMenuItem ClearToolStripMenuItem;
-        internal ToolStripMenuItem SelectAllToolStripMenuItem;
+        internal ToolStripMenuItem SelectToolStripMenuItem;
         internal ToolStripMenuItem FormatToolStripMenuItem;
         internal RichTextBox RichTextBox1;
         internal ToolStripMenuItem FontToolStripMenuItem;
         internal ToolStripMenuItem ColourToolStripMenuItem;
-        internal ToolStripMenuItem SelectAllToolStripMenuItem1;
+        internal ToolStripMenuItem SelectAllToolStripMenuItem;
         internal ToolStripMenuItem ABOUTToolStripMenuItem;
         internal ToolStripMenuItem උදවToolStripMenuItem;
         internal ToolStripMenuItem උදවToolStripMenuItem1;
@@ -76,8 +76,8 @@ namespace SINHALA_NOTE_PAD
             this.PasteToolStripMenuItem = new ToolStripMenuItem();
             this.ToolStripSeparator2 = new ToolStripSeparator();
             this.ClearToolStripMenuItem = new ToolStripMenuItem();
+            this.SelectToolStripMenuItem = new ToolStripMenuItem();
             this.SelectAllToolStripMenuItem = new ToolStripMenuItem();
-            this.SelectAllToolStripMenuItem1 = new ToolStripMenuItem();
             this.FormatToolStripMenuItem = new ToolStripMenuItem();
             this.FontToolStripMenuItem = new ToolStripMenuItem();
             this.ColourToolStripMenuItem = new ToolStripMenuItem();
@@ -153,8 +153,8 @@ namespace SINHALA_NOTE_PAD
                 this.PasteToolStripMenuItem,
                 this.ToolStripSeparator2,
                 this.ClearToolStripMenuItem,
-                this.SelectAllToolStripMenuItem,
-                this.SelectAllToolStripMenuItem1});
+                this.SelectToolStripMenuItem,
+                this.SelectAllToolStripMenuItem});
             this.EDITToolStripMenuItem.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.EDITToolStripMenuItem.Name = "EDITToolStripMenuItem";
             this.EDITToolStripMenuItem.Size = new System.Drawing.Size(87, 25);
@@ -212,19 +212,19 @@ namespace SINHALA_NOTE_PAD
             this.ClearToolStripMenuItem.Text = "මකන්න";
             this.ClearToolStripMenuItem.Click += new EventHandler(this.ClearToolStripMenuItem_Click);
             //
+            // SelectToolStripMenuItem
+            //
+            this.SelectToolStripMenuItem.Name = "SelectToolStripMenuItem";
+            this.SelectToolStripMenuItem.Size = new System.Drawing.Size(199, 26);
+            this.SelectToolStripMenuItem.Text = "තෝරන්න";
+            this.SelectToolStripMenuItem.Click += new EventHandler(this.SelectToolStripMenuItem_Click);
+            //
             // SelectAllToolStripMenuItem
             //
             this.SelectAllToolStripMenuItem.Name = "SelectAllToolStripMenuItem";
             this.SelectAllToolStripMenuItem.Size = new System.Drawing.Size(199, 26);
-            this.SelectAllToolStripMenuItem.Text = "තෝරන්න";
+            this.SelectAllToolStripMenuItem.Text = "සියල්ල තෝරන්න";
             this.SelectAllToolStripMenuItem.Click += new EventHandler(this.SelectAllToolStripMenuItem_Click);
-            //
-            // SelectAllToolStripMenuItem1
-            //
-            this.SelectAllToolStripMenuItem1.Name = "SelectAllToolStripMenuItem1";
-            this.SelectAllToolStripMenuItem1.Size = new System.Drawing.Size(199, 26);
-            this.SelectAllToolStripMenuItem1.Text = "සියල්ල තෝරන්න";
-            this.SelectAllToolStripMenuItem1.Click += new EventHandler(this.SelectAllToolStripMenuItem1_Click);
             //
             // FormatToolStripMenuItem
             //
@@ -386,13 +386,13 @@ namespace SINHALA_NOTE_PAD
             RichTextBox1.Clear();
         }
 
-        private void SelectAllToolStripMenuItem_Click(object sender, EventArgs e)
+        private void SelectToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Select() with no arguments gives the editor focus without changing the selection.
             RichTextBox1.Select();
         }
 
-        private void SelectAllToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void SelectAllToolStripMenuItem_Click(object sender, EventArgs e)
         {
             RichTextBox1.SelectAll();
         }

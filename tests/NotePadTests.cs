@@ -247,7 +247,7 @@ public class EditMenuTests
             form.Controls.Add(elsewhere);
             elsewhere.Focus();
             Assert.False(form.RichTextBox1.Focused);
-            form.SelectAllToolStripMenuItem.PerformClick();
+            form.SelectToolStripMenuItem.PerformClick();
             Assert.True(form.RichTextBox1.Focused);
             Assert.Equal("selection", form.RichTextBox1.SelectedText);
         }
@@ -259,7 +259,7 @@ public class EditMenuTests
         using (var form = Ui.Start())
         {
             form.RichTextBox1.Text = "all of it";
-            form.SelectAllToolStripMenuItem1.PerformClick();
+            form.SelectAllToolStripMenuItem.PerformClick();
             Assert.Equal("all of it", form.RichTextBox1.SelectedText);
         }
     }
